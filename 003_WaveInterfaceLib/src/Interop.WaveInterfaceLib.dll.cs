@@ -90,6 +90,11 @@ namespace WaveInterfaceLib {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        public virtual extern event _DWaveInEvents_OnCloseEventHandler OnClose;
+        public virtual extern event _DWaveInEvents_OnOpenEventHandler OnOpen;
+        public virtual extern event _DWaveInEvents_OnDoneEventHandler OnDone;
+        public virtual extern event _DWaveInEvents_OnBusyFlagChangeEventHandler OnBusyFlagChange;
+        public virtual extern event _DWaveInEvents_OnPausedFlagChangeEventHandler OnPausedFlagChange;
     }
 
     /// <summary>
@@ -166,6 +171,11 @@ namespace WaveInterfaceLib {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(-552)]
         public virtual extern void AboutBox();
+        public virtual extern event _DWaveOutEvents_OnOpenEventHandler OnOpen;
+        public virtual extern event _DWaveOutEvents_OnCloseEventHandler OnClose;
+        public virtual extern event _DWaveOutEvents_OnDoneEventHandler OnDone;
+        public virtual extern event _DWaveOutEvents_OnBusyFlagChangeEventHandler OnBusyFlagChange;
+        public virtual extern event _DWaveOutEvents_OnPausedFlagChangeEventHandler OnPausedFlagChange;
     }
 
     // Interface: WaveInterfaceLib._DWaveIn
@@ -362,6 +372,44 @@ namespace WaveInterfaceLib {
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(5)]
         void OnPausedFlagChange();
+    }
+
+    // Interface: WaveInterfaceLib.WaveIn
+    [ComImport]
+    [Guid("6F5DADE4-BD87-11D1-AEFE-444553540000")]
+    [CoClass(typeof(WaveInClass))]
+    public interface WaveIn : _DWaveIn, _DWaveInEvents_Event {
+    }
+
+    // Interface: WaveInterfaceLib.WaveOut
+    [ComImport]
+    [Guid("6F5DADE8-BD87-11D1-AEFE-444553540000")]
+    [CoClass(typeof(WaveOutClass))]
+    public interface WaveOut : _DWaveOut, _DWaveOutEvents_Event {
+    }
+
+    // Events interface: WaveInterfaceLib._DWaveInEvents_Event
+    [ComEventInterface(typeof(_DWaveInEvents), typeof(_DWaveInEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DWaveInEvents_Event {
+        event _DWaveInEvents_OnCloseEventHandler OnClose;
+        event _DWaveInEvents_OnOpenEventHandler OnOpen;
+        event _DWaveInEvents_OnDoneEventHandler OnDone;
+        event _DWaveInEvents_OnBusyFlagChangeEventHandler OnBusyFlagChange;
+        event _DWaveInEvents_OnPausedFlagChangeEventHandler OnPausedFlagChange;
+    }
+
+    // Events interface: WaveInterfaceLib._DWaveOutEvents_Event
+    [ComEventInterface(typeof(_DWaveOutEvents), typeof(_DWaveOutEvents_EventProvider))]
+    [TypeLibType(TypeLibTypeFlags.FHidden)]
+    [ComVisible(false)]
+    public interface _DWaveOutEvents_Event {
+        event _DWaveOutEvents_OnOpenEventHandler OnOpen;
+        event _DWaveOutEvents_OnCloseEventHandler OnClose;
+        event _DWaveOutEvents_OnDoneEventHandler OnDone;
+        event _DWaveOutEvents_OnBusyFlagChangeEventHandler OnBusyFlagChange;
+        event _DWaveOutEvents_OnPausedFlagChangeEventHandler OnPausedFlagChange;
     }
 
     // Notification delegates

@@ -432,6 +432,37 @@ namespace WaveInterfaceLib
 		}
 	}
 
+	// _DWaveOutEvents_Event events, handed on to the add_ and remove_ methods above
+	event _DWaveOutEvents_OnOpenEventHandler _DWaveOutEvents_Event.OnOpen { add { add_OnOpen(value); } remove { remove_OnOpen(value); } }
+	event _DWaveOutEvents_OnCloseEventHandler _DWaveOutEvents_Event.OnClose { add { add_OnClose(value); } remove { remove_OnClose(value); } }
+	event _DWaveOutEvents_OnDoneEventHandler _DWaveOutEvents_Event.OnDone { add { add_OnDone(value); } remove { remove_OnDone(value); } }
+	event _DWaveOutEvents_OnBusyFlagChangeEventHandler _DWaveOutEvents_Event.OnBusyFlagChange { add { add_OnBusyFlagChange(value); } remove { remove_OnBusyFlagChange(value); } }
+	event _DWaveOutEvents_OnPausedFlagChangeEventHandler _DWaveOutEvents_Event.OnPausedFlagChange { add { add_OnPausedFlagChange(value); } remove { remove_OnPausedFlagChange(value); } }
+
+	/// <summary>
+	///Unadvises every helper still in the list and releases the connection point
+	///</summary>
+	private void Finalize()
+	{
+		lock (this)
+		{
+			// Runs from Dispose, so a failing Unadvise or release is swallowed.
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_DWaveOutEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
+			}
+		}
+	}
+
 	// constructor
 	public _DWaveOutEvents_EventProvider(object CPC)
 	{
@@ -877,6 +908,37 @@ namespace WaveInterfaceLib
 
 					return;
 				}
+			}
+		}
+	}
+
+	// _DWaveInEvents_Event events, handed on to the add_ and remove_ methods above
+	event _DWaveInEvents_OnCloseEventHandler _DWaveInEvents_Event.OnClose { add { add_OnClose(value); } remove { remove_OnClose(value); } }
+	event _DWaveInEvents_OnOpenEventHandler _DWaveInEvents_Event.OnOpen { add { add_OnOpen(value); } remove { remove_OnOpen(value); } }
+	event _DWaveInEvents_OnDoneEventHandler _DWaveInEvents_Event.OnDone { add { add_OnDone(value); } remove { remove_OnDone(value); } }
+	event _DWaveInEvents_OnBusyFlagChangeEventHandler _DWaveInEvents_Event.OnBusyFlagChange { add { add_OnBusyFlagChange(value); } remove { remove_OnBusyFlagChange(value); } }
+	event _DWaveInEvents_OnPausedFlagChangeEventHandler _DWaveInEvents_Event.OnPausedFlagChange { add { add_OnPausedFlagChange(value); } remove { remove_OnPausedFlagChange(value); } }
+
+	/// <summary>
+	///Unadvises every helper still in the list and releases the connection point
+	///</summary>
+	private void Finalize()
+	{
+		lock (this)
+		{
+			// Runs from Dispose, so a failing Unadvise or release is swallowed.
+			try
+			{
+				if (m_ConnectionPoint != null)
+				{
+					foreach (_DWaveInEvents_SinkHelper helper in m_aEventSinkHelpers)
+						m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+
+					Marshal.ReleaseComObject(m_ConnectionPoint);
+				}
+			}
+			catch (System.Exception)
+			{
 			}
 		}
 	}
