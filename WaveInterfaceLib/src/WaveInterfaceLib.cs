@@ -65,10 +65,10 @@ namespace WaveInterfaceLib
 		/// <summary>
 		///OnDone method
 		///</summary>
-		public void OnDone(short a,  bool b)
+		public void OnDone(short BufferIndex, bool bStopped)
 		{
 			// Both arguments reach the handler unchanged.
-			if (m_OnDoneDelegate != null) m_OnDoneDelegate(a, b);
+			if (m_OnDoneDelegate != null) m_OnDoneDelegate(BufferIndex, bStopped);
 			return;
 		}
 
@@ -558,11 +558,11 @@ namespace WaveInterfaceLib
 		/// <summary>
 		///OnDone method
 		///</summary>
-		public void OnDone(short a,  int b,  bool c)
+		public void OnDone(short BufferIndex, int BytesRecorded, bool bStopped)
 		{
 			// The input OnDone carries three arguments instead of two, all passed through
 			// unchanged.
-			if (m_OnDoneDelegate != null) m_OnDoneDelegate(a, b, c);
+			if (m_OnDoneDelegate != null) m_OnDoneDelegate(BufferIndex, BytesRecorded, bStopped);
 			return;
 		}
 
