@@ -135,15 +135,13 @@ namespace WaveInterfaceLib
 	///</summary>
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
-		// Advise hands over sinks implementing _DWaveOutEvents, so this IID must name that same
-		// source interface.
-		Guid IID_Event = new Guid(0x6f5dade9, 0xbd87, 0x11d1, 0xae, 0xfe, 0x44, 0x45, 0x53, 0x54, 0x00, 0x00);
+		// Advise hands over sinks implementing _DWaveOutEvents, so the point is found by that
+		// same source interface's IID.
+		Guid IID_Event = typeof(_DWaveOutEvents).GUID;
 
 		// FindConnectionPoint throws if the container has no point for this IID. That leaves
 		// m_ConnectionPoint null, so the next add attempts Init again.
-		m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out cp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+		m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out m_ConnectionPoint);
 
 		// The list is created only here, right after the connection point is found, so a non-null
 		// list means a connection point is held.
@@ -165,11 +163,9 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveOutEvents_SinkHelper helper = new _DWaveOutEvents_SinkHelper();
-			int cookie = 0;
 			// Each subscription gets its own sink and cookie, so n handlers mean n separate Advise
 			// connections on one connection point.
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			// The delegate is set only after Advise returns, so an event delivered in between
 			// finds it null and the sink drops it. If Advise throws, the helper is never stored.
 			helper.m_OnOpenDelegate = h;
@@ -231,9 +227,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveOutEvents_SinkHelper helper = new _DWaveOutEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			// The delegate is set after Advise, as in add_OnOpen.
 			helper.m_OnCloseDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
@@ -286,9 +280,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveOutEvents_SinkHelper helper = new _DWaveOutEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			// The delegate is set after Advise, as in add_OnOpen.
 			helper.m_OnDoneDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
@@ -339,9 +331,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveOutEvents_SinkHelper helper = new _DWaveOutEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnBusyFlagChangeDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -391,9 +381,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveOutEvents_SinkHelper helper = new _DWaveOutEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnPausedFlagChangeDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -626,14 +614,12 @@ namespace WaveInterfaceLib
 	///</summary>
 	private void Init()
 	{
-		System.Runtime.InteropServices.ComTypes.IConnectionPoint cp = null;
-		// The input provider uses its own IID. It must name the interface
-		// _DWaveInEvents_SinkHelper implements, not the output one.
-		Guid IID_Event = new Guid(0x6f5dade5, 0xbd87, 0x11d1, 0xae, 0xfe, 0x44, 0x45, 0x53, 0x54, 0x00, 0x00);
+		// The input provider uses its own IID: that of the interface _DWaveInEvents_SinkHelper
+		// implements, not the output one.
+		Guid IID_Event = typeof(_DWaveInEvents).GUID;
 
 		// Throws if no matching connection point exists, leaving m_ConnectionPoint null.
-		m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out cp);
-		m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)cp;
+		m_ConnectionPointContainer.FindConnectionPoint(ref IID_Event, out m_ConnectionPoint);
 
 		// The list exists only while a connection point is held.
 		m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -653,10 +639,8 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveInEvents_SinkHelper helper = new _DWaveInEvents_SinkHelper();
-			int cookie = 0;
 			// One Advise connection and cookie per handler, as for output events.
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			// The delegate is assigned after Advise, so an event arriving first is dropped by the
 			// null check.
 			helper.m_OnCloseDelegate = h;
@@ -715,9 +699,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveInEvents_SinkHelper helper = new _DWaveInEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnOpenDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -767,9 +749,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveInEvents_SinkHelper helper = new _DWaveInEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnDoneDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -819,9 +799,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveInEvents_SinkHelper helper = new _DWaveInEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnBusyFlagChangeDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
@@ -871,9 +849,7 @@ namespace WaveInterfaceLib
 			Init();
 
 			_DWaveInEvents_SinkHelper helper = new _DWaveInEvents_SinkHelper();
-			int cookie = 0;
-			m_ConnectionPoint.Advise(helper, out cookie);
-			helper.m_dwCookie = cookie;
+			m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
 			helper.m_OnPausedFlagChangeDelegate = h;
 			m_aEventSinkHelpers.Add(helper);
 		}
