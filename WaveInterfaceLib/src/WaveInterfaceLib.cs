@@ -430,7 +430,7 @@ namespace WaveInterfaceLib
 	/// <summary>
 	///Unadvises every helper still in the list and releases the connection point
 	///</summary>
-	private void Finalize()
+	private void ReleaseConnectionPoint()
 	{
 		lock (this)
 		{
@@ -461,7 +461,7 @@ namespace WaveInterfaceLib
 
 	public void Dispose()
 	{
-		this.Finalize();
+		this.ReleaseConnectionPoint();
 		GC.SuppressFinalize(this);
 	}
 	}
@@ -898,7 +898,7 @@ namespace WaveInterfaceLib
 	/// <summary>
 	///Unadvises every helper still in the list and releases the connection point
 	///</summary>
-	private void Finalize()
+	private void ReleaseConnectionPoint()
 	{
 		lock (this)
 		{
@@ -928,7 +928,7 @@ namespace WaveInterfaceLib
 
 	public void Dispose()
 	{
-		this.Finalize();
+		this.ReleaseConnectionPoint();
 		GC.SuppressFinalize(this);
 	}
 	}
