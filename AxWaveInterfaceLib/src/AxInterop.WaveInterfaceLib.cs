@@ -60,7 +60,7 @@ using System.ComponentModel.Design.Serialization;
     {
       try
       {
-        this.ocx = ((WaveInterfaceLib._DWaveIn)(this.GetOcx()));
+        this.ocx = (WaveInterfaceLib._DWaveIn)this.GetOcx();
       }
       catch (System.Exception)
       {
@@ -69,7 +69,7 @@ using System.ComponentModel.Design.Serialization;
 
     internal void RaiseOnOnClose(object sender, System.EventArgs e)
     {
-      if ((this.OnClose != null))
+      if (this.OnClose != null)
       {
         this.OnClose(sender, e);
       }
@@ -77,7 +77,7 @@ using System.ComponentModel.Design.Serialization;
 
     internal void RaiseOnOnOpen(object sender, System.EventArgs e)
     {
-      if ((this.OnOpen != null))
+      if (this.OnOpen != null)
       {
         this.OnOpen(sender, e);
       }
@@ -85,7 +85,7 @@ using System.ComponentModel.Design.Serialization;
 
     internal void RaiseOnOnDone(object sender, _DWaveInEvents_OnDoneEvent e)
     {
-      if ((this.OnDone != null))
+      if (this.OnDone != null)
       {
         this.OnDone(sender, e);
       }
@@ -93,7 +93,7 @@ using System.ComponentModel.Design.Serialization;
 
     internal void RaiseOnOnBusyFlagChange(object sender, System.EventArgs e)
     {
-      if ((this.OnBusyFlagChange != null))
+      if (this.OnBusyFlagChange != null)
       {
         this.OnBusyFlagChange(sender, e);
       }
@@ -101,7 +101,7 @@ using System.ComponentModel.Design.Serialization;
 
     internal void RaiseOnOnPausedFlagChange(object sender, System.EventArgs e)
     {
-      if ((this.OnPausedFlagChange != null))
+      if (this.OnPausedFlagChange != null)
       {
         this.OnPausedFlagChange(sender, e);
       }
@@ -148,32 +148,27 @@ using System.ComponentModel.Design.Serialization;
 
     public virtual void OnClose()
     {
-      System.EventArgs e = new System.EventArgs();
-      parent.RaiseOnOnClose(parent, e);
+      parent.RaiseOnOnClose(parent, new System.EventArgs());
     }
 
     public virtual void OnOpen()
     {
-      System.EventArgs e = new System.EventArgs();
-      parent.RaiseOnOnOpen(parent, e);
+      parent.RaiseOnOnOpen(parent, new System.EventArgs());
     }
 
     public virtual void OnDone(short bufferIndex, int bytesRecorded, bool bStopped)
     {
-      _DWaveInEvents_OnDoneEvent e = new _DWaveInEvents_OnDoneEvent(bufferIndex, bytesRecorded, bStopped);
-      parent.RaiseOnOnDone(parent, e);
+      parent.RaiseOnOnDone(parent, new _DWaveInEvents_OnDoneEvent(bufferIndex, bytesRecorded, bStopped));
     }
 
     public virtual void OnBusyFlagChange()
     {
-      System.EventArgs e = new System.EventArgs();
-      parent.RaiseOnOnBusyFlagChange(parent, e);
+      parent.RaiseOnOnBusyFlagChange(parent, new System.EventArgs());
     }
 
     public virtual void OnPausedFlagChange()
     {
-      System.EventArgs e = new System.EventArgs();
-      parent.RaiseOnOnPausedFlagChange(parent, e);
+      parent.RaiseOnOnPausedFlagChange(parent, new System.EventArgs());
     }
   }
 }
